@@ -65,27 +65,27 @@ internal unsafe partial class Module
 	{
 		DestroyNativeContainer(&a->Items);
 	}
-	internal static void DestructNativeBlock03(NativeLayouts.NativeBlock40Bytes03* a)
+	internal static void DestructPageStateBlock(NativeLayouts.PageStateBlock* a)
 	{
 		DestroyNativeContainer(&a->Items);
 	}
-	internal static void DestructNativeBlock07(NativeLayouts.NativeBlock40Bytes07* a)
+	internal static void DestructParticleAffectorBlock(NativeLayouts.ParticleAffectorBlock* a)
 	{
 		DestroyNativeContainer(&a->Items);
 	}
-	internal static void DestructNativeBlock08(NativeLayouts.NativeBlock40Bytes08* a)
+	internal static void DestructParticleRenderBlock(NativeLayouts.ParticleRenderBlock* a)
 	{
 		DestroyNativeContainer(&a->Items);
 	}
-	internal static void DestructNativeBlock09(NativeLayouts.NativeBlock40Bytes09* a)
+	internal static void DestructParticleEmitterBlock(NativeLayouts.ParticleEmitterBlock* a)
 	{
 		DestroyNativeContainer(&a->Items);
 	}
-	internal static void DestructNativeBlock30(NativeLayouts.NativeBlock40Bytes30* a)
+	internal static void DestructSharedBufferBlock(NativeLayouts.SharedBufferBlock* a)
 	{
 		DestroyNativeContainer(&a->Items);
 	}
-	internal static void DestructNativeBlock35(NativeLayouts.NativeBlock40Bytes35* a)
+	internal static void DestructBufferViewBlock(NativeLayouts.BufferViewBlock* a)
 	{
 		DestroyNativeContainer(&a->Items);
 	}

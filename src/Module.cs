@@ -32,11 +32,11 @@ delete(a);
 	/// </summary>
 	internal static void ReleaseBufferView(NativeLayouts.BufferView* a)
 	{
-DestructNativeBlock35((NativeLayouts.NativeBlock40Bytes35*)a);
+DestructBufferViewBlock((NativeLayouts.BufferViewBlock*)a);
 	}
 	internal static void ReleaseSharedBuffer(NativeLayouts.SharedBuffer* a)
 	{
-DestructNativeBlock30((NativeLayouts.NativeBlock40Bytes30*)a);
+DestructSharedBufferBlock((NativeLayouts.SharedBufferBlock*)a);
 	}
 	/// <summary>
 	/// This converts the native pointer stored at value into its wrapper. The value pointer itself
@@ -499,7 +499,7 @@ CopyScriptEntryList((NativeLayouts.ScriptEntryList*)a, (NativeLayouts.ScriptEntr
 	/// </summary>
 	internal static void* DestroyPageState(NativeLayouts.PageState* a, uint b)
 	{
-DestructNativeBlock03((NativeLayouts.NativeBlock40Bytes03*)a);
+DestructPageStateBlock((NativeLayouts.PageStateBlock*)a);
 if((b & 1u) != 0u)
 {
 delete(a);
@@ -508,7 +508,7 @@ delete(a);
 	}
 	internal static void ReleasePageState(NativeLayouts.PageState* a)
 	{
-DestructNativeBlock03((NativeLayouts.NativeBlock40Bytes03*)a);
+DestructPageStateBlock((NativeLayouts.PageStateBlock*)a);
 	}
 	internal static void ReleasePageEntry(NativeLayouts.PageEntry* a)
 	{
@@ -646,12 +646,12 @@ FreeParticleMemory(a);
 		return a;
 	}
 	/// <summary>
-	/// The emitter, affector and render states each use their own block destructor (09, 07 and 08).
-	/// The matching Release forms must use the same numbers.
+	/// The emitter, affector and render states each use their own block destructor. The matching
+	/// Release forms must use the same ones.
 	/// </summary>
 	internal static void* DestroyParticleEmitterState(NativeLayouts.ParticleEmitterState* a, uint b)
 	{
-DestructNativeBlock09((NativeLayouts.NativeBlock40Bytes09*)a);
+DestructParticleEmitterBlock((NativeLayouts.ParticleEmitterBlock*)a);
 if((b & 1u) != 0u)
 {
 delete(a);
@@ -660,7 +660,7 @@ delete(a);
 	}
 	internal static void* DestroyParticleAffectorState(NativeLayouts.ParticleAffectorState* a, uint b)
 	{
-DestructNativeBlock07((NativeLayouts.NativeBlock40Bytes07*)a);
+DestructParticleAffectorBlock((NativeLayouts.ParticleAffectorBlock*)a);
 if((b & 1u) != 0u)
 {
 delete(a);
@@ -669,7 +669,7 @@ delete(a);
 	}
 	internal static void* DestroyParticleRenderState(NativeLayouts.ParticleRenderState* a, uint b)
 	{
-DestructNativeBlock08((NativeLayouts.NativeBlock40Bytes08*)a);
+DestructParticleRenderBlock((NativeLayouts.ParticleRenderBlock*)a);
 if((b & 1u) != 0u)
 {
 delete(a);
@@ -678,15 +678,15 @@ delete(a);
 	}
 	internal static void ReleaseParticleEmitterState(NativeLayouts.ParticleEmitterState* a)
 	{
-DestructNativeBlock09((NativeLayouts.NativeBlock40Bytes09*)a);
+DestructParticleEmitterBlock((NativeLayouts.ParticleEmitterBlock*)a);
 	}
 	internal static void ReleaseParticleAffectorState(NativeLayouts.ParticleAffectorState* a)
 	{
-DestructNativeBlock07((NativeLayouts.NativeBlock40Bytes07*)a);
+DestructParticleAffectorBlock((NativeLayouts.ParticleAffectorBlock*)a);
 	}
 	internal static void ReleaseParticleRenderState(NativeLayouts.ParticleRenderState* a)
 	{
-DestructNativeBlock08((NativeLayouts.NativeBlock40Bytes08*)a);
+DestructParticleRenderBlock((NativeLayouts.ParticleRenderBlock*)a);
 	}
 	internal static void ReleaseParticleSlot(NativeLayouts.ParticleSlot* a)
 	{

@@ -14,58 +14,58 @@ namespace NativeLayouts
 		internal byte* CapacityEnd;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct NativeBlock40Bytes03
+	internal struct PageStateBlock
 	{
 		internal NativeContainerBase Items;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct NativeBlock40Bytes07
+	internal struct ParticleAffectorBlock
 	{
 		internal NativeContainerBase Items;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct NativeBlock40Bytes08
+	internal struct ParticleRenderBlock
 	{
 		internal NativeContainerBase Items;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct NativeBlock40Bytes09
+	internal struct ParticleEmitterBlock
 	{
 		internal NativeContainerBase Items;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct NativeBlock40Bytes30
+	internal struct SharedBufferBlock
 	{
 		internal NativeContainerBase Items;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct NativeBlock40Bytes35
+	internal struct BufferViewBlock
 	{
 		internal NativeContainerBase Items;
 	}
 	internal struct BufferView
 	{
-		internal NativeBlock40Bytes35 Block;
+		internal BufferViewBlock Block;
 	}
 	internal struct SharedBuffer
 	{
-		internal NativeBlock40Bytes30 Block;
+		internal SharedBufferBlock Block;
 	}
 	internal struct PageState
 	{
-		internal NativeBlock40Bytes03 Block;
+		internal PageStateBlock Block;
 	}
 	internal struct ParticleEmitterState
 	{
-		internal NativeBlock40Bytes09 Block;
+		internal ParticleEmitterBlock Block;
 	}
 	internal struct ParticleAffectorState
 	{
-		internal NativeBlock40Bytes07 Block;
+		internal ParticleAffectorBlock Block;
 	}
 	internal struct ParticleRenderState
 	{
-		internal NativeBlock40Bytes08 Block;
+		internal ParticleRenderBlock Block;
 	}
 	internal struct BufferRange
 	{
