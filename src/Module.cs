@@ -160,7 +160,7 @@ FreeSubMeshMemory(a);
 	{
 DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	}
-	internal static void ReleaseVertexData(NativeLayouts.VertexData2* a)
+	internal static void ReleaseVertexData(NativeLayouts.VertexData* a)
 	{
 DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	}

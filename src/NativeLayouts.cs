@@ -171,7 +171,7 @@ namespace NativeLayouts
 	{
 		internal NativeContainerBase Items;
 	}
-	internal struct VertexData2
+	internal struct VertexData
 	{
 		internal NativeContainerBase Items;
 	}
