@@ -76,9 +76,7 @@ CopyBufferSliceBase((NativeLayouts.BufferSliceBase*)a, (NativeLayouts.BufferSlic
 		// The handle is read as a 64-bit value even in a 32-bit process, so the slot always spans
 		// 8 bytes. Converting a zero slot to a GCHandle gives an unallocated handle, and reading
 		// its Target then throws.
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (ILogListener_Receiver)gCHandle.Target;
+		return (ILogListener_Receiver)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static void* DestroyRenderBuffer(NativeLayouts.RenderBuffer* a, uint b)
 	{
@@ -102,8 +100,7 @@ delete(a);
 // GCHandle.Alloc with no type argument makes a Normal handle: it keeps the listener alive but does
 // not pin it, so the object can still move. Native code stores only this handle value, and the
 // listener stays rooted until FreeMaterialListenerHandle runs.
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -120,16 +117,12 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.MaterialManager.Listener GetMaterialListener(MaterialListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.MaterialManager.Listener)gCHandle.Target;
+		return (Mogre.MaterialManager.Listener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.MaterialManager.Listener PeekMaterialListener(MaterialListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.MaterialManager.Listener)gCHandle.Target;
+		return (Mogre.MaterialManager.Listener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static void* DestroyIndexBuffer(NativeLayouts.IndexBuffer* a, uint b)
 	{
@@ -238,8 +231,7 @@ ResourceBaseDestructor((Ogre.ResourceBase*)a);
 	/// </summary>
 	internal static MeshSerializerListenerHandle* SetMeshSerializerListenerHandle(MeshSerializerListenerHandle* a, Mogre.MeshSerializerListener t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -254,24 +246,19 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.MeshSerializerListener GetMeshSerializerListener(MeshSerializerListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.MeshSerializerListener)gCHandle.Target;
+		return (Mogre.MeshSerializerListener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.MeshSerializerListener PeekMeshSerializerListener(MeshSerializerListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.MeshSerializerListener)gCHandle.Target;
+		return (Mogre.MeshSerializerListener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	/// <summary>
 	/// The listener stays alive until FreeMovableObjectListenerHandle runs.
 	/// </summary>
 	internal static MovableObjectListenerHandle* SetMovableObjectListenerHandle(MovableObjectListenerHandle* a, Mogre.MovableObject.Listener t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -286,16 +273,12 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.MovableObject.Listener GetMovableObjectListener(MovableObjectListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.MovableObject.Listener)gCHandle.Target;
+		return (Mogre.MovableObject.Listener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.MovableObject.Listener PeekMovableObjectListener(MovableObjectListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.MovableObject.Listener)gCHandle.Target;
+		return (Mogre.MovableObject.Listener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static void ReleaseBoneTrackState(NativeLayouts.BoneTrackState* a)
 	{
@@ -310,8 +293,7 @@ DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	/// </summary>
 	internal static NodeListenerHandle* SetNodeListenerHandle(NodeListenerHandle* a, Mogre.Node.Listener t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -326,16 +308,12 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.Node.Listener GetNodeListener(NodeListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.Node.Listener)gCHandle.Target;
+		return (Mogre.Node.Listener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.Node.Listener PeekNodeListener(NodeListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.Node.Listener)gCHandle.Target;
+		return (Mogre.Node.Listener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static Mogre.Node ToNode(Ogre.Node** value)
 	{
@@ -849,8 +827,7 @@ delete(a);
 	/// </summary>
 	internal static PluginHandle* SetPluginHandle(PluginHandle* a, Mogre.Plugin t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -865,16 +842,12 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.Plugin GetPlugin(PluginHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.Plugin)gCHandle.Target;
+		return (Mogre.Plugin)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.Plugin PeekPlugin(PluginHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.Plugin)gCHandle.Target;
+		return (Mogre.Plugin)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	/// <summary>
 	/// This reinterprets the bytes as a managed Vector3 and copies them, so the two layouts must
@@ -893,8 +866,7 @@ gCHandle.Free();
 	/// </summary>
 	internal static RenderableHandle* SetRenderableHandle(RenderableHandle* a, Mogre.Renderable t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -909,24 +881,19 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.Renderable GetRenderable(RenderableHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.Renderable)gCHandle.Target;
+		return (Mogre.Renderable)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.Renderable PeekRenderable(RenderableHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.Renderable)gCHandle.Target;
+		return (Mogre.Renderable)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	/// <summary>
 	/// The render-queue listener stays rooted until FreeRenderableListenerHandle runs.
 	/// </summary>
 	internal static RenderableListenerHandle* SetRenderableListenerHandle(RenderableListenerHandle* a, Mogre.RenderQueue.RenderableListener t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -941,16 +908,12 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.RenderQueue.RenderableListener GetRenderableListener(RenderableListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.RenderQueue.RenderableListener)gCHandle.Target;
+		return (Mogre.RenderQueue.RenderableListener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.RenderQueue.RenderableListener PeekRenderableListener(RenderableListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.RenderQueue.RenderableListener)gCHandle.Target;
+		return (Mogre.RenderQueue.RenderableListener)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static byte ReadByte(byte* value)
 	{
@@ -984,9 +947,7 @@ delete(a);
 	[SecuritySafeCritical]
 	internal static Mogre.IRenderQueueListener_Receiver GetRenderQueueListener(RenderQueueListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (IRenderQueueListener_Receiver)gCHandle.Target;
+		return (IRenderQueueListener_Receiver)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	/// <summary>
 	/// The visitor stays rooted until FreeQueuedVisitorHandle runs. Native code calls back through
@@ -994,8 +955,7 @@ delete(a);
 	/// </summary>
 	internal static QueuedVisitorHandle* SetQueuedVisitorHandle(QueuedVisitorHandle* a, Mogre.QueuedRenderableVisitor t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 	[SecurityCritical]
@@ -1010,16 +970,12 @@ gCHandle.Free();
 	[SecuritySafeCritical]
 	internal static Mogre.QueuedRenderableVisitor GetQueuedVisitor(QueuedVisitorHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.QueuedRenderableVisitor)gCHandle.Target;
+		return (Mogre.QueuedRenderableVisitor)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	[SecuritySafeCritical]
 	internal static Mogre.QueuedRenderableVisitor PeekQueuedVisitor(QueuedVisitorHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (Mogre.QueuedRenderableVisitor)gCHandle.Target;
+		return (Mogre.QueuedRenderableVisitor)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static Mogre.RenderPriorityGroup ToRenderPriorityGroup(Ogre.RenderPriorityGroup** value)
 	{
@@ -1036,9 +992,7 @@ DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	[SecuritySafeCritical]
 	internal static Mogre.IRenderSystem_Listener_Receiver GetRenderSystemListener(RenderSystemListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (IRenderSystem_Listener_Receiver)gCHandle.Target;
+		return (IRenderSystem_Listener_Receiver)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static Mogre.RenderTarget ToRenderTarget(Ogre.RenderTarget** value)
 	{
@@ -1051,9 +1005,7 @@ DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	[SecuritySafeCritical]
 	internal static Mogre.IRenderTargetListener_Receiver GetRenderTargetListener(RenderTargetListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (IRenderTargetListener_Receiver)gCHandle.Target;
+		return (IRenderTargetListener_Receiver)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static Mogre.RenderTexture ToRenderTexture(Ogre.RenderTexture** value)
 	{
@@ -1062,9 +1014,7 @@ DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	[SecuritySafeCritical]
 	internal static Mogre.IResource_Listener_Receiver GetResourceListener(ResourceListenerHandle* a)
 	{
-		IntPtr ptr = new IntPtr(*(long*)a);
-		GCHandle gCHandle = (GCHandle)ptr;
-		return (IResource_Listener_Receiver)gCHandle.Target;
+		return (IResource_Listener_Receiver)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	/// <summary>
 	/// The slot type is GcHandleSlot, not a dedicated handle type. It still takes the same 8-byte
@@ -1072,8 +1022,7 @@ DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	/// </summary>
 	internal static GcHandleSlot* SetManualResourceLoaderHandle(GcHandleSlot* a, Mogre.ManualResourceLoader t)
 	{
-IntPtr structToPtr = (IntPtr)GCHandle.Alloc((object)t);
-*(long*)a = structToPtr.ToInt64();
+*(long*)a = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
 		return a;
 	}
 }
