@@ -170,7 +170,7 @@ DestroyNativeContainer((NativeLayouts.NativeContainerBase*)a);
 	/// </summary>
 	internal static ulong ReadUlong(ulong* value)
 	{
-		return *(ulong*)value;
+		return *value;
 	}
 	internal static ulong PassUlong(ulong value)
 	{
