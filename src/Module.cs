@@ -74,8 +74,7 @@ CopyBufferSliceBase((NativeLayouts.BufferSliceBase*)a, (NativeLayouts.BufferSlic
 	internal static Mogre.ILogListener_Receiver GetLogListener(LogListenerHandle* a)
 	{
 		// The handle is read as a 64-bit value even in a 32-bit process, so the slot always spans
-		// 8 bytes. Converting a zero slot to a GCHandle gives an unallocated handle, and reading
-		// its Target then throws.
+		// 8 bytes. Converting a zero slot to a GCHandle throws InvalidOperationException.
 		return (ILogListener_Receiver)GCHandle.FromIntPtr(new IntPtr(*(long*)a)).Target;
 	}
 	internal static void* DestroyRenderBuffer(NativeLayouts.RenderBuffer* a, uint b)
